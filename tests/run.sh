@@ -7,7 +7,7 @@ install -D /dev/null src/Resources/Shop/MenuImage/1.png
 setsid bash start.sh &
 trap "kill -- -$!" EXIT
 url=http://127.0.0.1:8080/listMenuItem.aspx
-curl -so /dev/null --retry 90 --retry-delay 2 --retry-connrefused $url
+curl -s --retry 90 --retry-delay 2 --retry-connrefused $url >/dev/null
 pass=0 fail=0
 
 # check NAME QUERY TEXT...: the page, cells split by | and status after #, holds each TEXT, none after !
