@@ -33,11 +33,9 @@ public class MenuItemSetting_listMenuItem : System.Web.UI.Page
 
     protected void connectDB()
     {
-        string DBServer = "";
-        string DBName = "";
         // Throws NullReferenceException if either setting is missing from the configuration.
-        DBServer = System.Configuration.ConfigurationManager.AppSettings["DBServer"].ToString();
-        DBName = System.Configuration.ConfigurationManager.AppSettings["DBName"].ToString();
+        string DBServer = System.Configuration.ConfigurationManager.AppSettings["DBServer"].ToString();
+        string DBName = System.Configuration.ConfigurationManager.AppSettings["DBName"].ToString();
         conn = db.EstablishConnection(DBServer, DBName);
     }
 
