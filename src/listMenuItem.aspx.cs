@@ -122,16 +122,13 @@ public class MenuItemSetting_listMenuItem : System.Web.UI.Page
     /// </summary>
     protected void callLanguageXml()
     {
-        string FileName = null;
-        string LanguageSetting = null;
         int lang = Convert.ToInt32(Session["LangID"]);
-        FileName = "Language05.xml";
-        LanguageSetting = Request.PhysicalApplicationPath;
+        string FileName = "Language05.xml";
+        string LanguageSetting = Request.PhysicalApplicationPath;
         LanguageSetting += "\\Resources\\";
         LanguageSetting += FileName;
 
-        List<Language_Data> li = new List<Language_Data>();
-        li = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40006, -1, -1, lang, LanguageSetting);
+        List<Language_Data> li = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40006, -1, -1, lang, LanguageSetting);
         Label1.Text = li[0].Lang;
         txtLabel.Insert(0, li[1].Lang);
         txtLabel.Insert(1, li[2].Lang);
